@@ -32,7 +32,7 @@ public partial class Default2 : System.Web.UI.Page
         centerid = obj.Login();
         if (centerid != 0)
         {
-            Session["userid"] = centerid;
+            Session["centerid"] = centerid;
             // The one-argument Redirect ends the response here, so no code after it runs.
             Response.Redirect("~/Counsellor/Batches.aspx");
 

@@ -1,0 +1,1 @@
+create table Counsellor (co_uname text, co_pass text, centerId integer);
