@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="TodaysBatch.aspx.cs" Inherits="Default2" %>
+<%@ Page Language="C#" CodeFile="Default.aspx.cs" Inherits="Default2" %>
 <html>
 <body>
 <form runat="server">
