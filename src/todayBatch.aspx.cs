@@ -57,7 +57,7 @@ public partial class todayBatch : System.Web.UI.Page
         List<Room> rs = new List<Room>();
         // The filter picks the rooms whose Center column equals centerId. For centerId 4 the
         // filter is "Center=4".
-        DataRow[] dr = dt.Select("Center=" + centerId + "");
+        DataRow[] dr = dt.Select("Center=" + centerId);
         foreach (DataRow r in dr)
         {
             Room room = new Room();
